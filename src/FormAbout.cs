@@ -22,5 +22,13 @@ namespace SpeechToolV4
 			this.lblVersion.Text = "Version: " + strVersion;
 			this.lblCompany.Text = strCompany;
 		}
+
+		/// <summary>
+		/// The assembly's version, e.g. "4.2.0.0".
+		/// </summary>
+		public string AssemblyVersion
+		{
+			get { return Assembly.GetExecutingAssembly().GetName().Version.ToString(); }
+		}
 	}
 }
