@@ -557,10 +557,11 @@ namespace SpeechToolV4
 		/// <summary>
 		/// Moves the current cell onto the value column so that a click anywhere on a row starts
 		/// editing the value. With full-row selection, SelectedCells[1] is taken to be that cell.
+		/// It is set only when it is not already current, since setting it raises this event again.
 		/// </summary>
 		void dataGridViewProperties_SelectionChanged(object sender, EventArgs e)
 		{
-			if (this.dataGridViewProperties.SelectedCells.Count > 0)
+			if (this.dataGridViewProperties.SelectedCells.Count > 0 && this.dataGridViewProperties.CurrentCell != this.dataGridViewProperties.SelectedCells[1])
 			{
 				this.dataGridViewProperties.CurrentCell = this.dataGridViewProperties.SelectedCells[1];
 			}
@@ -571,7 +572,7 @@ namespace SpeechToolV4
 		/// </summary>
 		void dataGridViewSentences_SelectionChanged(object sender, EventArgs e)
 		{
-			if (this.dataGridViewSentences.SelectedCells.Count > 0)
+			if (this.dataGridViewSentences.SelectedCells.Count > 0 && this.dataGridViewSentences.CurrentCell != this.dataGridViewSentences.SelectedCells[TRANSLATED_COLUMN])
 			{
 				this.dataGridViewSentences.CurrentCell = this.dataGridViewSentences.SelectedCells[TRANSLATED_COLUMN];
 			}
@@ -1642,9 +1643,9 @@ namespace SpeechToolV4
 				string filePathToFGs = this.UserProjectFolder + "\\" + AudioFileType + "\\";	//Path where the sentence word is to be saved
 	
 				System.Diagnostics.Process audioProcess = new System.Diagnostics.Process();
-				// The recorder is looked up by file name alone, through the working directory and
-				// PATH; AudioRecorderFilePath is not used.
-				audioProcess.StartInfo.WorkingDirectory = @"\\";               //Where is the program
+				// The recorder is looked up by file name alone, through the working directory
+				// (AudioRecorderFilePath from the ini) and PATH.
+				audioProcess.StartInfo.WorkingDirectory = this.AudioRecorderFilePath;  //Where is the program
 				audioProcess.StartInfo.FileName = this.AudioRecorder;          //quad_recorder.exe or Soundrecorder.exe
 				audioProcess.StartInfo.Arguments = this.AudioRecorderParameters + " \"" + filePathToFGs + basefilenameInclExtension + "\"";
 	            
@@ -4245,9 +4246,8 @@ namespace SpeechToolV4
 							ct = int.Parse(temp[0].Trim());
 							temp[1] = temp[1].Trim();
 							
-							// This check leaves out the last slot, and a number of 0 or below
-							// makes the index negative.
-							if (temp[1].Length > 0 && ct < SentenceDescriptionListStorage.Count() - 1)
+							// A number of 0 or below makes the index negative.
+							if (temp[1].Length > 0 && ct <= SentenceDescriptionListStorage.Count())
 							{
 								SentenceDescriptionListStorage[ct - 1] = temp[1];
 							}
