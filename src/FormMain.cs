@@ -222,10 +222,6 @@ namespace SpeechToolV4
 			this.dataGridViewProperties.SelectionChanged += new EventHandler(dataGridViewProperties_SelectionChanged);
 			// Check:  Correct description if "This speech speaks" is edited 
 			this.dataGridViewSentences.CellBeginEdit += new DataGridViewCellCancelEventHandler(dataGridViewSentences_CellBeginEdit);
-			if (DEBUG_ON)
-			{
-				this.dataGridViewNumbers.CellEndEdit += new DataGridViewCellEventHandler(dataGridViewNumbers_CellEndEdit);
-			}
 
 			// Alignments on rows in views
 			this.dataGridViewSentences.Columns[0].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -264,6 +260,7 @@ namespace SpeechToolV4
 			ReadIni();
 			if (DEBUG_ON)
 			{
+				this.dataGridViewNumbers.CellEndEdit += new DataGridViewCellEventHandler(dataGridViewNumbers_CellEndEdit);
 				//debug button needs to be visible while developing
 				this.buttonDebug.Enabled = true; 
 				this.buttonDebug.Visible = true;
@@ -749,10 +746,12 @@ namespace SpeechToolV4
 					if (dontDoThis == false & number.Length > 0) 
 					{
 						// This is a missing sentence!
+						RightToLeftRecordingsFlag.Add(RIGHT_TO_LEFT);
 						dataGridViewRecordings.Rows.Add((dataGridViewRecordings.RowCount + 1).ToString(),number);
 						WordListStorage.Add(new Word(number,"0000000"," "));
 						dontDoThis = false;
 						// Make a number sentence as well
+						RightToLeftSenFlag.Add(RIGHT_TO_LEFT);
 						dataGridViewSentences.Rows.Add((dataGridViewSentences.RowCount + 1).ToString().PadLeft(4,'0'), number, number);
 						SentenceListStorage.Add(new Sentence(number, number, "0000000"));
 					}	
@@ -1443,7 +1442,8 @@ namespace SpeechToolV4
 					openProjectToolStripMenuItem.Enabled = false;
 					closeProjectToolStripMenuItem.Enabled = true;
 					SetTitle(UserProjectFolder);
-					SetProjectSaved();
+					// The locals are written to the speech file and the project file at once.
+					saveTheProject(false);
 				}
 			}
 		}
@@ -2415,6 +2415,7 @@ namespace SpeechToolV4
 				if ((dontDoThis == false) & number.Length > 0)
 				{
 					// This is a missing sentence!
+					RightToLeftSenFlag.Add(RIGHT_TO_LEFT);
 					dataGridViewSentences.Rows.Add((dataGridViewSentences.RowCount + 1).ToString(), number, number);
 					SentenceListStorage.Add(new Sentence(number, number, "0000000"));
 				}
