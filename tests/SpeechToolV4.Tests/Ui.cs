@@ -50,14 +50,24 @@ namespace SpeechToolV4.Tests
 			l.Stop();
 			var server = Process.Start(new ProcessStartInfo("python3", "-m http.server " + port + " --bind 127.0.0.1 --directory " + Served) { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true });
 			AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { server.Kill(); } catch (Exception) { } };
-			Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
-			Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", "/usr/share/alsa/alsa.conf:" + Path.Combine(Root, "stubs", "alsa.conf"));
+			SetEnv("PATH", Path.Combine(Root, "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
+			SetEnv("ALSA_CONFIG_PATH", "/usr/share/alsa/alsa.conf:" + Path.Combine(Root, "stubs", "alsa.conf"));
 			for (int i = 0; i < 100; i++)
 			{
 				try { new WebClient().DownloadString("http://localhost:" + port + "/sentences.txt"); break; }
 				catch (WebException) { Thread.Sleep(100); }
 			}
 			return port;
+		}
+
+		[System.Runtime.InteropServices.DllImport("libc")]
+		static extern int setenv(string name, string value, int overwrite);
+
+		/// <summary>Mono's own setter leaves the native environment, which xdg-open's and ALSA's look-ups read, as it was.</summary>
+		static void SetEnv(string name, string value)
+		{
+			Environment.SetEnvironmentVariable(name, value);
+			setenv(name, value, 1);
 		}
 
 		public static string Ini { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SpeechToolV4.ini"); } }
