@@ -103,6 +103,7 @@ namespace SpeechToolV4.Tests
 					ui.Form.saved = true;
 					ui.Form.Close();
 					foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Dispose(); }
+					Directory.Delete(ui.Projects, true);
 				}
 			});
 			t.SetApartmentState(ApartmentState.STA);
