@@ -8,8 +8,8 @@ namespace SpeechToolV4
 		private char[] validCharSet = "_abcdefghijklmnopqrstuvwxyz-0123456789".ToCharArray();
 
 		/// <summary>
-		/// The buttons' DialogResult closes the dialog by itself, so the click handlers can stay
-		/// empty.
+		/// The buttons' DialogResult closes the dialog by itself, so the click handlers need not
+		/// close it.
 		/// </summary>
 		public FormProjectName()
 		{
