@@ -208,7 +208,6 @@ namespace SpeechToolV4.Tests
 				ui.Click("buttonDebug");
 				Assert.Contains(ui.Messages, m => m.Contains("0x0074"));
 				ui.Tab(1);
-				var n = ui.Grid("dataGridViewNumbers");
 				ui.Edit("dataGridViewNumbers", 10, 1, "{eleven}");
 				Assert.Equal("{eleven}", ui.Grid("dataGridViewRecordings").Rows[ui.Grid("dataGridViewRecordings").Rows.Count - 1].Cells[1].Value);
 				Assert.Equal("{eleven}", g.Rows[g.Rows.Count - 1].Cells[1].Value);
