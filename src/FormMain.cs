@@ -555,10 +555,12 @@ namespace SpeechToolV4
 		/// Moves the current cell onto the value column so that a click anywhere on a row starts
 		/// editing the value. With full-row selection, SelectedCells[1] is taken to be that cell.
 		/// It is set only when it is not already current, since setting it raises this event again.
+		/// A click deselects the old row a cell at a time, raising this event after each cell, so
+		/// the index is read only while a whole row is selected.
 		/// </summary>
 		void dataGridViewProperties_SelectionChanged(object sender, EventArgs e)
 		{
-			if (this.dataGridViewProperties.SelectedCells.Count > 0 && this.dataGridViewProperties.CurrentCell != this.dataGridViewProperties.SelectedCells[1])
+			if (this.dataGridViewProperties.SelectedCells.Count > 1 && this.dataGridViewProperties.CurrentCell != this.dataGridViewProperties.SelectedCells[1])
 			{
 				this.dataGridViewProperties.CurrentCell = this.dataGridViewProperties.SelectedCells[1];
 			}
@@ -569,7 +571,7 @@ namespace SpeechToolV4
 		/// </summary>
 		void dataGridViewSentences_SelectionChanged(object sender, EventArgs e)
 		{
-			if (this.dataGridViewSentences.SelectedCells.Count > 0 && this.dataGridViewSentences.CurrentCell != this.dataGridViewSentences.SelectedCells[TRANSLATED_COLUMN])
+			if (this.dataGridViewSentences.SelectedCells.Count > TRANSLATED_COLUMN && this.dataGridViewSentences.CurrentCell != this.dataGridViewSentences.SelectedCells[TRANSLATED_COLUMN])
 			{
 				this.dataGridViewSentences.CurrentCell = this.dataGridViewSentences.SelectedCells[TRANSLATED_COLUMN];
 			}

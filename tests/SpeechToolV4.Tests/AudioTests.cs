@@ -16,12 +16,6 @@ namespace SpeechToolV4.Tests
 			return File.Exists(Ui.Played) ? new FileInfo(Ui.Played).Length : 0;
 		}
 
-		static void Select(Ui ui, string grid, int row)
-		{
-			DataGridView g = ui.Grid(grid);
-			g.CurrentCell = g.Rows[row].Cells[1];
-		}
-
 		[Fact]
 		public void RecordWritesTheWordsFileAndSaveCarriesItsCode()
 		{
@@ -29,9 +23,9 @@ namespace SpeechToolV4.Tests
 			{
 				string folder = ui.NewProject("greek");
 				ui.Tab(2);
-				Select(ui, "dataGridViewRecordings", 12);
+				ui.Select("dataGridViewRecordings", 12, 1);
 				ui.Click("buttonRecord");
-				Select(ui, "dataGridViewRecordings", 11);
+				ui.Select("dataGridViewRecordings", 11, 1);
 				ui.Click("buttonRecord");
 				Assert.True(new FileInfo(Path.Combine(folder, "wav", "0000002.wav")).Length > 500);
 				Assert.Equal(Color.LightGreen, ui.Grid("dataGridViewRecordings").Rows[12].DefaultCellStyle.BackColor);
@@ -51,7 +45,7 @@ namespace SpeechToolV4.Tests
 				string wav = Path.Combine(ui.Projects, "mine.wav");
 				File.WriteAllBytes(wav, new byte[600]);
 				ui.Tab(2);
-				Select(ui, "dataGridViewRecordings", 14);
+				ui.Select("dataGridViewRecordings", 14, 1);
 				ui.ThenFile(wav);
 				ui.Click("buttonBrowse");
 				Assert.Equal(600, new FileInfo(Path.Combine(folder, "wav", "0000001.wav")).Length);
@@ -66,16 +60,16 @@ namespace SpeechToolV4.Tests
 			{
 				ui.NewProject("finnish");
 				ui.Tab(2);
-				Select(ui, "dataGridViewRecordings", 15);
+				ui.Select("dataGridViewRecordings", 15, 1);
 				ui.Click("buttonRecord");
-				Select(ui, "dataGridViewRecordings", 4);
+				ui.Select("dataGridViewRecordings", 4, 1);
 				ui.Click("buttonRecord");
 				long before = Played();
 				ui.Click("buttonPlay");
 				long word = Played() - before;
 				Assert.True(word > 0);
 				ui.Tab(0);
-				ui.Grid("dataGridViewSentences").CurrentCell = ui.Grid("dataGridViewSentences").Rows[3].Cells[2];
+				ui.Select("dataGridViewSentences", 3, 2);
 				before = Played();
 				ui.Click("buttonPlay");
 				Assert.Equal(2 * word, Played() - before);
@@ -89,7 +83,7 @@ namespace SpeechToolV4.Tests
 			{
 				ui.NewProject("turkish");
 				ui.Tab(2);
-				Select(ui, "dataGridViewRecordings", 12);
+				ui.Select("dataGridViewRecordings", 12, 1);
 				ui.Click("buttonRecord");
 				ui.Click("buttonSentences");
 				Assert.Contains("Audio file: 0000001.wav\n\nThe word is used in this sentence:\n0001", ui.Messages);

@@ -25,8 +25,7 @@ namespace SpeechToolV4.Tests
 				ui.Tab(2);
 				Assert.Equal(16, ui.Grid("dataGridViewRecordings").Rows.Count);
 				ui.Tab(0);
-				var g = ui.Grid("dataGridViewSentences");
-				g.CurrentCell = g.Rows[4].Cells[2];
+				ui.Select("dataGridViewSentences", 4, 2);
 				ui.Click("buttonDescription");
 				Assert.Contains("Sentence 0005:\nGreeting at start-up.", ui.Messages);
 			});
@@ -79,8 +78,7 @@ namespace SpeechToolV4.Tests
 			{
 				string folder = ui.NewProject("german");
 				ui.Tab(2);
-				var g = ui.Grid("dataGridViewRecordings");
-				g.CurrentCell = g.Rows[12].Cells[1];
+				ui.Select("dataGridViewRecordings", 12, 1);
 				ui.Click("buttonRecord");
 				string copy = Path.Combine(ui.Projects, "copies");
 				Directory.CreateDirectory(copy);
@@ -182,8 +180,7 @@ namespace SpeechToolV4.Tests
 			{
 				string folder = ui.NewProject("polish");
 				ui.Tab(2);
-				var g = ui.Grid("dataGridViewRecordings");
-				g.CurrentCell = g.Rows[13].Cells[1];
+				ui.Select("dataGridViewRecordings", 13, 1);
 				ui.Click("buttonRecord");
 				File.WriteAllText(Path.Combine(folder, "wav", "0000042.wav"), "old");
 				ui.Reply("Remove all unused", "Yes");
@@ -202,7 +199,7 @@ namespace SpeechToolV4.Tests
 				ui.NewProject("arabic");
 				Assert.True(ui.Get<Button>("buttonLR").Visible);
 				var g = ui.Grid("dataGridViewSentences");
-				g.CurrentCell = g.Rows[1].Cells[2];
+				ui.Select("dataGridViewSentences", 1, 2);
 				ui.Click("buttonLR");
 				Assert.False(ui.Get<System.Collections.Generic.List<bool>>("RightToLeftSenFlag")[1]);
 				ui.Click("buttonDebug");

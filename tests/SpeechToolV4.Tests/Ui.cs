@@ -166,11 +166,23 @@ namespace SpeechToolV4.Tests
 
 		public void Tab(int index) { Get<TabControl>("tabControl1").SelectedIndex = index; Application.DoEvents(); }
 
-		/// <summary>Types text into a cell as a user does: select it, edit, leave.</summary>
+		/// <summary>Clicks a cell as a user does: the grid's own mouse handling at the cell's display rectangle.</summary>
+		public void Select(string grid, int row, int column)
+		{
+			DataGridView g = Grid(grid);
+			System.Drawing.Rectangle r = g.GetCellDisplayRectangle(column, row, false);
+			var click = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+			typeof(DataGridView).GetMethod("OnMouseDown", Any).Invoke(g, new object[] { click });
+			typeof(DataGridView).GetMethod("OnMouseUp", Any).Invoke(g, new object[] { click });
+			Application.DoEvents();
+			Xunit.Assert.Equal(new System.Drawing.Point(column, row), g.CurrentCellAddress);
+		}
+
+		/// <summary>Types text into a cell as a user does: click it, edit, leave.</summary>
 		public void Edit(string grid, int row, int column, string text)
 		{
 			DataGridView g = Grid(grid);
-			g.CurrentCell = g.Rows[row].Cells[column];
+			Select(grid, row, column);
 			g.BeginEdit(true);
 			g.EditingControl.Text = text;
 			g.EndEdit();
