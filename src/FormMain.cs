@@ -600,7 +600,8 @@ namespace SpeechToolV4
 			                           SentenceListStorage.ElementAt(rowNb).TRANSLATION,
 			                           SentenceListStorage.ElementAt(rowNb).AUDIO);
 			
-			if (this.dataGridViewSentences.Rows[rowNb].Cells[2].Value == null)
+			// An emptied cell holds "" rather than null under Mono; both get the old text back.
+			if (this.dataGridViewSentences.Rows[rowNb].Cells[2].Value == null || this.dataGridViewSentences.Rows[rowNb].Cells[2].Value.ToString().Trim().Length < 1)
 			{ 
 				this.dataGridViewSentences.Rows[rowNb].Cells[2].Value = s1.TRANSLATION;				 
 			}

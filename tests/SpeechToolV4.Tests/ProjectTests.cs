@@ -39,6 +39,7 @@ namespace SpeechToolV4.Tests
 				string folder = ui.NewProject("swedish");
 				ui.Edit("dataGridViewSentences", 2, 2, "  batteri   svagt ");
 				ui.Edit("dataGridViewSentences", 0, 2, "");
+				Assert.Equal("desktop", ui.Grid("dataGridViewSentences").Rows[0].Cells[2].Value);
 				ui.Tab(3);
 				ui.Edit("dataGridViewProperties", 2, 1, "Swedish voice");
 				Assert.False(ui.Form.saved);
