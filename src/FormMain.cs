@@ -682,9 +682,10 @@ namespace SpeechToolV4
 		}
 		
 		/// <summary>
-		/// This is wired only when DEBUG_ON is set. Each brace group in the edited number
-		/// translation, such as {twenty}, that is not already a sentence word is added as a new
-		/// word and as a new number sentence.
+		/// This is wired only when DEBUG_ON is set. The edited row is stored in NumberListStorage
+		/// (a row added at the end is added), so Save, Play and the export carry it. Each brace
+		/// group in the edited number translation, such as {twenty}, that is not already a
+		/// sentence word is added as a new word and as a new number sentence.
 		/// </summary>
 		void dataGridViewNumbers_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
@@ -709,6 +710,8 @@ namespace SpeechToolV4
 			// if missing 
 			if (temp1 > 0 & temp2 > 0)
 			{
+				if (rowNb < NumberListStorage.Count) { NumberListStorage[rowNb] = new Numbert(numbert, stranslated); }
+				else { NumberListStorage.Add(new Numbert(numbert, stranslated)); }
 				string stranslated4WordHunt = stranslated;
 				// WordFilter removes digits, # and punctuation, so only the words inside braces
 				// are left to match.

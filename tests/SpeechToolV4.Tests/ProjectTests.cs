@@ -197,7 +197,7 @@ namespace SpeechToolV4.Tests
 		{
 			Ui.Run(ui =>
 			{
-				ui.NewProject("arabic");
+				string folder = ui.NewProject("arabic");
 				Assert.True(ui.Get<Button>("buttonLR").Visible);
 				var g = ui.Grid("dataGridViewSentences");
 				ui.Select("dataGridViewSentences", 1, 2);
@@ -206,7 +206,12 @@ namespace SpeechToolV4.Tests
 				ui.Click("buttonDebug");
 				Assert.Contains(ui.Messages, m => m.Contains("0x0074"));
 				ui.Tab(1);
-				ui.Edit("dataGridViewNumbers", 10, 1, "{eleven}");
+				ui.Edit("dataGridViewNumbers", 9, 1, "{niner}");
+				ui.Edit("dataGridViewNumbers", 11, 0, "=11");
+				ui.Edit("dataGridViewNumbers", 11, 1, "{eleven}");
+				ui.Click("saveProjectToolStripMenuItem");
+				string ini = File.ReadAllText(Path.Combine(folder, "arabic.ini"));
+				Assert.Contains("=9\t{niner}\n=10\t{ten}\n=11\t{eleven}\n", ini.Replace("\r", ""));
 				Assert.Equal("{eleven}", ui.Grid("dataGridViewRecordings").Rows[ui.Grid("dataGridViewRecordings").Rows.Count - 1].Cells[1].Value);
 				Assert.Equal("{eleven}", g.Rows[g.Rows.Count - 1].Cells[1].Value);
 			}, "DEBUG=YES", "RIGHT TO LEFT TRANSLATION FIELDS=YES");
