@@ -3420,8 +3420,7 @@ namespace SpeechToolV4
 			bool tempSaved = saved;
 			
 			SaveFileDialog sfd = new SaveFileDialog();
-			// This filter pattern has no '*', so the dialog matches no files by it.
-			sfd.Filter = "Speech Tool Project File|.stpf";
+			sfd.Filter = "Speech Tool Project File|*.stpf";
 		    sfd.Title = "Save the project as";
 		    if (sfd.ShowDialog() == DialogResult.OK)
 		    {
