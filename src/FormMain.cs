@@ -600,8 +600,7 @@ namespace SpeechToolV4
 			                           SentenceListStorage.ElementAt(rowNb).TRANSLATION,
 			                           SentenceListStorage.ElementAt(rowNb).AUDIO);
 			
-			// An emptied cell holds "" rather than null under Mono; both get the old text back.
-			if (this.dataGridViewSentences.Rows[rowNb].Cells[2].Value == null || this.dataGridViewSentences.Rows[rowNb].Cells[2].Value.ToString().Trim().Length < 1)
+			if (this.dataGridViewSentences.Rows[rowNb].Cells[2].Value == null)
 			{ 
 				this.dataGridViewSentences.Rows[rowNb].Cells[2].Value = s1.TRANSLATION;				 
 			}
@@ -610,7 +609,8 @@ namespace SpeechToolV4
 				Sentence s2 = new Sentence(this.dataGridViewSentences.Rows[rowNb].Cells[1].Value.ToString().Trim(),
 				                           this.dataGridViewSentences.Rows[rowNb].Cells[2].Value.ToString().Trim(),
 				                           "0000000");
-				if (s2.TRANSLATION == null || s2.TRANSLATION.Length < 1) { s2.TRANSLATION = s1.TRANSLATION; }
+				// Under Mono an emptied cell holds "" rather than null; it gets the old text back too.
+				if (s2.TRANSLATION == null || s2.TRANSLATION.Length < 1) { s2.TRANSLATION = s1.TRANSLATION; this.dataGridViewSentences.Rows[rowNb].Cells[2].Value = s1.TRANSLATION; }
 				
 				// Edited items: made on the translation side only
 				// To edit also the sentence side please regenerate the file by loading the sentence 
