@@ -1140,6 +1140,7 @@ namespace SpeechToolV4
 					//Check the folder and if moderate dependencies is fulfilled like the folder is writeable etc.
 					try
 					{	
+						Directory.CreateDirectory(UserProjectFolder); //A folder that does not exist yet, e.g. on first run
 						string testFile = "testFile.txt";  //Try to create a file in the folder
 						lstTmp = new List<string>();
 						lstTmp.Add("test text");

@@ -16,6 +16,11 @@ namespace SpeechToolV4.Tests
 				Assert.Equal("Numbers", ui.Get<TabControl>("tabControl1").TabPages[1].Text);
 				Assert.True(ui.Get<bool>("RIGHT_TO_LEFT"));
 				Assert.True(Directory.Exists(ui.Get<string>("UserProjectFolder")));
+				string firstRun = Path.Combine(ui.Projects, "first run");
+				File.AppendAllText(Ui.Ini, "USER PROJECT FOLDER=" + firstRun + "\n");
+				ui.Form.ReadIni();
+				Assert.Equal(firstRun, ui.Get<string>("UserProjectFolder"));
+				Assert.True(Directory.Exists(firstRun));
 				Assert.Equal(new[] { "&File", "&Special", "&Help" }, ui.Get<MenuStrip>("menuStrip1").Items.Cast<ToolStripItem>().Select(i => i.Text));
 			}, "DEBUG=YES", "RIGHT TO LEFT TRANSLATION FIELDS=YES");
 		}
