@@ -2431,14 +2431,13 @@ namespace SpeechToolV4
 		
 		/// <summary>
 		/// Finds in the number table the translation of the number j, then returns the audio code
-		/// of the sentence with that text, or "" if there is none. Only table entries 1 to 9 are
-		/// searched, so this needs at least 10 entries.
+		/// of the sentence with that text, or "" if there is none. Every table entry is searched.
 		/// </summary>
 		private string GetFileNameForInt(int j)
 		{
 			string retString = "";
 			string numbert = "";
-			for (int i = 1; i < 10; i++)
+			for (int i = 0; i < NumberListStorage.Count; i++)
 			{
 				bool isInt = false;
 				int tempInt = 0;
