@@ -2167,6 +2167,7 @@ namespace SpeechToolV4
 			
 			dataGridViewRecordings.Rows.Clear();
 			WordListStorage.Clear();
+			RightToLeftRecordingsFlag.Clear();
 			
 			string readWords = "";
 			
