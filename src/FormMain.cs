@@ -2079,6 +2079,7 @@ namespace SpeechToolV4
 			string ShowFileName = "";
 			bool keepFile = true;
 			bool writeOperationTotallyOK = true;
+			bool deleteConfirmed = false;
 			int ctLine = 0;
 			
 			foreach (string fileName in fileEntries)
@@ -2114,6 +2115,7 @@ namespace SpeechToolV4
 				// Show a warning. Is the in the project folder (wav) that is tagret for delete
 				if (MessageBox.Show("Detele the following file(s):\n" + ShowFileName, "Warning! : " + UserProjectFolder+ "\\" + AudioFileType, MessageBoxButtons.YesNo, MessageBoxIcon.Warning)==DialogResult.Yes)
 				{
+					deleteConfirmed = true;
 					// Loop through all unused and delete them. Notify any faulty deletions
 					foreach (string fileName in deleteFileList)
 					{
@@ -2121,13 +2123,10 @@ namespace SpeechToolV4
 						{
 							File.Delete(fileName);
 						}
-						catch(System.IO.IOException ex1)
+						catch(System.IO.IOException)
 						{
 							writeOperationTotallyOK = false;
 							MessageBox.Show("Could not delete: " + fileName, "IO-ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-							// The exception is thrown again after the message, so the files after
-							// a failed one are not tried, and the return value is never seen.
-							throw ex1;
 						}
 					}
 				}
@@ -2137,9 +2136,8 @@ namespace SpeechToolV4
 				MessageBox.Show("No files to detele!", "Information!", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			// Success detele message
-			if (writeOperationTotallyOK)
+			if (writeOperationTotallyOK && deleteConfirmed)
 			{
-				// Also shown when nothing was deleted, including when the user answered No.
 				MessageBox.Show("Files where removed successfully.", "Ok", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 			return writeOperationTotallyOK;
