@@ -1688,6 +1688,7 @@ namespace SpeechToolV4
 			catch (Exception ex)
 			{
 				Console.WriteLine("Exception Occurred :{0},{1}", ex.Message, ex.StackTrace.ToString());
+				MessageBox.Show("Could not record: " + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 		
