@@ -967,10 +967,11 @@ namespace SpeechToolV4
 				}
 				else
 				{
+					StreamReader sr = null;
 					try
 					{
 						//Open the File
-						StreamReader sr = File.OpenText(FullPathToIniFile);
+						sr = File.OpenText(FullPathToIniFile);
 						//Read the first line of text
 						
 						while ((lineOfText = sr.ReadLine()) != null && (parsingError == false))
@@ -999,6 +1000,10 @@ namespace SpeechToolV4
 					{
 						MessageBox.Show(e.ToString());
 						return -1;
+					}
+					finally
+					{
+						if (sr != null) { sr.Close(); }
 					}
 					if (parsingError)
 					{
@@ -4065,6 +4070,10 @@ namespace SpeechToolV4
 			{
 				returnValue = false;
 				throw ex;
+			}
+			finally
+			{
+				if (sr != null) { sr.Close(); }
 			}
 			
 			buttonPlay.Show();
