@@ -727,6 +727,7 @@ namespace SpeechToolV4
 				string wo;
 				foreach (string word in words)
 				{
+					dontDoThis = false;
 					number = word.Replace("{", " "); //remove starting parenthesis
 					while (number.Contains("  ")) { number = number.Replace("  ", " "); }
 					number = number.Trim();
