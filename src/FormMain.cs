@@ -995,12 +995,12 @@ namespace SpeechToolV4
 					catch (DirectoryNotFoundException e)
 					{
 						MessageBox.Show(e.ToString());
-						return -2;
+						return PATH_NOT_FOUND;
 					}
 					catch (FileNotFoundException e)
 					{
 						MessageBox.Show(e.ToString());
-						return -1;
+						return FILE_NOT_FOUND;
 					}
 					finally
 					{
