@@ -600,17 +600,17 @@ namespace SpeechToolV4
 			                           SentenceListStorage.ElementAt(rowNb).TRANSLATION,
 			                           SentenceListStorage.ElementAt(rowNb).AUDIO);
 			
-			if (this.dataGridViewSentences.Rows[rowNb].Cells[2].Value == null)
+			if (this.dataGridViewSentences.Rows[rowNb].Cells[TRANSLATED_COLUMN].Value == null)
 			{ 
-				this.dataGridViewSentences.Rows[rowNb].Cells[2].Value = s1.TRANSLATION;				 
+				this.dataGridViewSentences.Rows[rowNb].Cells[TRANSLATED_COLUMN].Value = s1.TRANSLATION;				 
 			}
 			else
 			{
 				Sentence s2 = new Sentence(this.dataGridViewSentences.Rows[rowNb].Cells[1].Value.ToString().Trim(),
-				                           this.dataGridViewSentences.Rows[rowNb].Cells[2].Value.ToString().Trim(),
+				                           this.dataGridViewSentences.Rows[rowNb].Cells[TRANSLATED_COLUMN].Value.ToString().Trim(),
 				                           "0000000");
 				// Under Mono an emptied cell holds "" rather than null; it gets the old text back too.
-				if (s2.TRANSLATION == null || s2.TRANSLATION.Length < 1) { s2.TRANSLATION = s1.TRANSLATION; this.dataGridViewSentences.Rows[rowNb].Cells[2].Value = s1.TRANSLATION; }
+				if (s2.TRANSLATION == null || s2.TRANSLATION.Length < 1) { s2.TRANSLATION = s1.TRANSLATION; this.dataGridViewSentences.Rows[rowNb].Cells[TRANSLATED_COLUMN].Value = s1.TRANSLATION; }
 				
 				// Edited items: made on the translation side only
 				// To edit also the sentence side please regenerate the file by loading the sentence 
@@ -646,7 +646,7 @@ namespace SpeechToolV4
 										
 					//
 					// Add the edited sentence to the grid view row
-					this.dataGridViewSentences.Rows[rowNb].Cells[2].Value = s2.TRANSLATION.ToString();
+					this.dataGridViewSentences.Rows[rowNb].Cells[TRANSLATED_COLUMN].Value = s2.TRANSLATION.ToString();
 					
 					//
 					// Clean up and update the content of the project nd speech file
@@ -1523,7 +1523,7 @@ namespace SpeechToolV4
 								int rowIndex = dataGridViewSentences.CurrentRow.Index;
 								int code = 0;
 								int iLine = 0;
-								string txt = dataGridViewSentences.Rows[rowIndex].Cells[2].Value.ToString();
+								string txt = dataGridViewSentences.Rows[rowIndex].Cells[TRANSLATED_COLUMN].Value.ToString();
 								string s2 = "\nSentenceListStorage=" + SentenceListStorage.ElementAt(rowIndex).SENTENCE + ", " + SentenceListStorage.ElementAt(rowIndex).TRANSLATION + ", " + SentenceListStorage.ElementAt(rowIndex).AUDIO + System.Environment.NewLine;
 								
 								string s3 = "";
@@ -1644,7 +1644,7 @@ namespace SpeechToolV4
 				// Get the file name
 				int rowIndex = dataGridViewRecordings.CurrentCell.RowIndex;
 				
-				string str = this.dataGridViewRecordings.Rows[rowIndex].Cells[1].Value.ToString();
+				string str = this.dataGridViewRecordings.Rows[rowIndex].Cells[RECORDINGS].Value.ToString();
 				
 				string basefilename = WordListStorage.ElementAt(rowIndex).AUDIOFILENAME;
 				string SEN_WORD = WordListStorage.ElementAt(rowIndex).SEN_WORD;
@@ -3947,7 +3947,7 @@ namespace SpeechToolV4
 			int max = 0;
 			foreach (DataGridViewRow row in dataGridViewSentences.Rows)
 			{
-				if (row.Cells[2].Value.ToString().Length > max) { max = row.Cells[2].Value.ToString().Length; }
+				if (row.Cells[TRANSLATED_COLUMN].Value.ToString().Length > max) { max = row.Cells[TRANSLATED_COLUMN].Value.ToString().Length; }
 			}
 			return max;
 		}
