@@ -646,7 +646,7 @@ namespace SpeechToolV4
 										
 					//
 					// Add the edited sentence to the grid view row
-					this.dataGridViewSentences.Rows[rowNb].Cells[TRANSLATED_COLUMN].Value = s2.TRANSLATION.ToString();
+					this.dataGridViewSentences.Rows[rowNb].Cells[TRANSLATED_COLUMN].Value = s2.TRANSLATION;
 					
 					//
 					// Clean up and update the content of the project nd speech file
@@ -1122,14 +1122,14 @@ namespace SpeechToolV4
 						if (appVersion.Count() > 2)
 						{
 							//Used in SW from 1.5 on
-							UserProjectFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData).ToString() + 
+							UserProjectFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + 
 							"\\" + Application.CompanyName + "\\" + Application.ProductName + "\\" + appVersion[0] + "." + 
 							appVersion[1] + "\\Speech";
 						}	
 						else
 						{
 							//Used by 1.4 and earlier
-							UserProjectFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData).ToString() + 
+							UserProjectFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + 
 							"\\" + Application.CompanyName + "\\" + Application.ProductName + "\\1.5\\Speech";	
 						}
 						
@@ -1534,7 +1534,7 @@ namespace SpeechToolV4
 									s3 = s3 + c.ToString().PadLeft(7, ' ');
 									if (iLine % 10 == 9) { s3 = s3 + System.Environment.NewLine; }
 									
-									s4 = s4 + ("0x" + String.Format("{0:x4}",uint.Parse(code.ToString()))).PadRight(7, ' ');
+									s4 = s4 + ("0x" + String.Format("{0:x4}",code)).PadRight(7, ' ');
 									
 									if (iLine % 10 == 9) { s4 = s4 + System.Environment.NewLine; }
 									iLine++;
@@ -1693,7 +1693,7 @@ namespace SpeechToolV4
 			}
 			catch (Exception ex)
 			{
-				Console.WriteLine("Exception Occurred :{0},{1}", ex.Message, ex.StackTrace.ToString());
+				Console.WriteLine("Exception Occurred :{0},{1}", ex.Message, ex.StackTrace);
 				MessageBox.Show("Could not record: " + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
@@ -2693,7 +2693,7 @@ namespace SpeechToolV4
 				}
 				catch (Exception ex)
 				{
-					MessageBox.Show("Error: " + ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show("Error: " + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 			}
 
@@ -2720,7 +2720,7 @@ namespace SpeechToolV4
 			catch (Exception ex)
 			{
 				if (webresp != null) { webresp.Close(); }
-				MessageBox.Show("Could not establish connection to BriviVo!" + "\nReason: " + ex.Message.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Could not establish connection to BriviVo!" + "\nReason: " + ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return null;
 			}
 		}
@@ -3097,7 +3097,7 @@ namespace SpeechToolV4
 									CurrentSentenceNumber = int.Parse(strSplitted[0]);
 									strSplitted[2] = strSplitted[2].Trim();
 								
-									SentenceDescriptionListStorage[CurrentSentenceNumber - 1] = strSplitted[2].ToString();
+									SentenceDescriptionListStorage[CurrentSentenceNumber - 1] = strSplitted[2];
 									// could go wrong due to number of descriptions
 									totalDownloadedLines = totalDownloadedLines + CurrentSentenceNumber;
 									labelDownload.Text = "Downloaded: " + totalDownloadedLines.ToString() + " lines";
@@ -3297,7 +3297,7 @@ namespace SpeechToolV4
 			}
 			catch (IOException ex)
 			{
-				MessageBox.Show("Could not create:\n" + ProjectStructurePath.ToString(), "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Could not create:\n" + ProjectStructurePath, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				returnValue = false;
 				throw ex;
 			}
