@@ -4096,15 +4096,15 @@ namespace SpeechToolV4
 		/// A local line has four tab-separated fields and a number above 9999 in the first. A first
 		/// field that is not a number throws, because int.Parse is used.
 		/// </summary>
-		private bool isLocal(string z)
+		private bool isLocal(string line)
 		{
 			// A local line has four tab separated fields and a number above 9999 in the first field
-			const int TAB = 4;
+			const int FIELD_COUNT = 4;
 			const int LOCAL_NUMBER = 0;
-			string[] parameters = z.Split('\t');
+			string[] parameters = line.Split('\t');
 			if (parameters != null)
 			{
-				if (parameters.Count() == TAB)
+				if (parameters.Count() == FIELD_COUNT)
 				{
 					if (int.Parse(parameters[LOCAL_NUMBER]) > 9999) { return true; }
 				}
