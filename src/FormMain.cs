@@ -626,8 +626,7 @@ namespace SpeechToolV4
 					if (s1.TRANSLATION.EndsWith(">") & !s2.TRANSLATION.EndsWith(">")) { s2.TRANSLATION = s2.TRANSLATION + ">"; }
 					
 					// check for # ... parameters are right, removes extra space and add where the are missing
-					string sTemp = this.ensureThatTranslationIsValid(s2.SENTENCE, s2.TRANSLATION);
-					s2.TRANSLATION = sTemp;
+					s2.TRANSLATION = this.ensureThatTranslationIsValid(s2.SENTENCE, s2.TRANSLATION);
 					
 					//
 					//Bug hunt 1.3.1
@@ -798,8 +797,7 @@ namespace SpeechToolV4
 							// Update audio items if audio is changed
 							if (AudioChanged)
 							{
-								List<string> temp = new List<string>();
-								temp = BuildAllAudioStringsAndUpdateAudioContent();
+								BuildAllAudioStringsAndUpdateAudioContent();
 							}
 							break;
 
@@ -2592,10 +2590,7 @@ namespace SpeechToolV4
 		
 		private string ReplaceCharacterWithSpace(string line, string chr)
 		{
-			string stemp = "";
-			stemp = line.Replace(chr, " ");
-				
-			return stemp;
+			return line.Replace(chr, " ");
 		}
 		
 		/// <summary>
