@@ -690,24 +690,24 @@ namespace SpeechToolV4
 		{
 			//Handle edited translations
 			int rowNb = this.dataGridViewNumbers.CurrentCell.RowIndex;
-			int temp1 = 0;
-			int temp2 = 0;
+			int numbertLength = 0;
+			int translationLength = 0;
 			string numbert="";
 			string stranslated = "";
 			
 			if (this.dataGridViewNumbers.Rows[rowNb].Cells[0].Value != null)
 			{
 				numbert = this.dataGridViewNumbers.Rows[rowNb].Cells[0].Value.ToString();
-				temp1 = numbert.Length;
+				numbertLength = numbert.Length;
 			}
 			if (this.dataGridViewNumbers.Rows[rowNb].Cells[1].Value != null)
 			{
 				stranslated= this.dataGridViewNumbers.Rows[rowNb].Cells[1].Value.ToString();
-				temp2 = stranslated.Length;
+				translationLength = stranslated.Length;
 			}
 			
 			// if missing 
-			if (temp1 > 0 & temp2 > 0)
+			if (numbertLength > 0 & translationLength > 0)
 			{
 				if (rowNb < NumberListStorage.Count) { NumberListStorage[rowNb] = new Numbert(numbert, stranslated); }
 				else { NumberListStorage.Add(new Numbert(numbert, stranslated)); }
@@ -2488,7 +2488,7 @@ namespace SpeechToolV4
 						
 			string sEnt = "";
 			
-			string stmp2 = WordListStorage.ElementAt(rowInWordsView).WORD.Trim();
+			string word = WordListStorage.ElementAt(rowInWordsView).WORD.Trim();
 			int ct = 0;
 
 			if (WordListStorage.ElementAt(rowInWordsView).AUDIOFILENAME.Contains("0000000")) { infoString = infoString + " - No audio recording for this word"; }
@@ -2497,13 +2497,13 @@ namespace SpeechToolV4
 						
 			foreach (Sentence s1 in SentenceListStorage)
 			{
-				string stmp1 = ReplaceSpaceWithUnderscore(s1.TRANSLATION);
-				string[] stmp3 = stmp1.Split(' ');
-				foreach (string sFound in stmp3)
+				string translation = ReplaceSpaceWithUnderscore(s1.TRANSLATION);
+				string[] translationWords = translation.Split(' ');
+				foreach (string sFound in translationWords)
 				{
-					string temp = ReplaceUnderscoreWithSpace(sFound).Trim();
+					string wordInTranslation = ReplaceUnderscoreWithSpace(sFound).Trim();
 					sEnt = dataGridViewSentences.Rows[ct].Cells[0].Value.ToString();
-					if (temp.Equals(stmp2))
+					if (wordInTranslation.Equals(word))
 					{
 						// Formatting number of sentences output
 						if (retString.Length > 1 & resultWordFoundCounter > 0)
@@ -2525,8 +2525,8 @@ namespace SpeechToolV4
 			}
 			
 			// A word ending in } comes from the number table; one ending in > comes from Locals.
-			if (stmp2.EndsWith("}")) { hasNumberPostfix = true; }
-			if (stmp2.EndsWith(">")) { hasLocalPostfix = true; }
+			if (word.EndsWith("}")) { hasNumberPostfix = true; }
+			if (word.EndsWith(">")) { hasLocalPostfix = true; }
 			
 			if (retString.Length == 0)
 			{
@@ -3132,7 +3132,7 @@ namespace SpeechToolV4
 		{
 			//Used when createing a new project
 			AudioFileNumber = 0;  // First audio file number
-			int temp = 0;
+			int errors = 0;
 			string numberFile = "";
 			
 			// Make default date and time
@@ -3195,31 +3195,31 @@ namespace SpeechToolV4
 			if (!CreateProjectFolderStructure(fullPathSentenceFile))
 			{
 				MessageBox.Show("Could not create project folder!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-				temp++; //return code
+				errors++; //return code
 			}
 			
 			
-			if (temp == 0) //Check if download is possible and set values from files
+			if (errors == 0) //Check if download is possible and set values from files
 			{
 				//Download the SentenceList from the website
 				if (!DownLoadSentenceList())
 				{
 					MessageBox.Show("Could not download sentence.txt from BriviVo!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-					temp++;
+					errors++;
 				}
 			}
 				
-			if (temp == 0)
+			if (errors == 0)
 			{
 				//Download the DescriptionList from the website
 				if (!DownloadDescriptionList())
 				{
 					MessageBox.Show("Could not download description for sentence.txt from BriviVo!", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
-					temp++;
+					errors++;
 				}
 			}
 			
-			if (temp == 0)
+			if (errors == 0)
 			{
 				// Fill in Project tab dataview
 				dataGridViewProperties.Rows.Add("Project date and time", ProjectDate);
@@ -3229,14 +3229,14 @@ namespace SpeechToolV4
 				
 				//Load the numberfile
 				dataGridViewNumbers.Rows.Clear();
-				int temp2 = OpenNumberFile(numberFile);
+				int numberFileErrorLine = OpenNumberFile(numberFile);
 				// A number file with errors is reported but the project is still created, with the
 				// rows read before the bad line.
-				if (temp2 != 0)
+				if (numberFileErrorLine != 0)
 				{
-					string temp3 = "Loading number file: " + Path.GetFileName(numberFile) + System.Environment.NewLine;
-					temp3 = temp3 + "Error on line: " + temp2.ToString();
-					MessageBox.Show(temp3, "ERROR");
+					string message = "Loading number file: " + Path.GetFileName(numberFile) + System.Environment.NewLine;
+					message = message + "Error on line: " + numberFileErrorLine.ToString();
+					MessageBox.Show(message, "ERROR");
 				}
 				tabControl1.Show();
 				PopulateWordList();
@@ -3244,17 +3244,17 @@ namespace SpeechToolV4
 				if (!saveTheProject(false)) 
 				{ MessageBox.Show("Could not create project structure!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 			}
-			else // temp value high
+			else // errors found
 			{
 				if (!RemoveProjectFolderStructure(fullPathSentenceFile))
 				{
 					MessageBox.Show("Could not remove project folder structure:\n" + fullPathSentenceFile, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				ResetSpeechTool();
-				temp++;  //return code
+				errors++;  //return code
 			}			
 			
-			if (temp == 0)
+			if (errors == 0)
 			{ 
 				//Activate button when everything is OK
 				buttonPlay.Show();
@@ -3452,8 +3452,8 @@ namespace SpeechToolV4
 					
 					//Wav files need to be copied into structure from old project to new since they aren't in wordlist!
 					
-					List<string> temp1 = new List<string>();
-					string temp2 = "";
+					List<string> audioFiles = new List<string>();
+					string audioFilePath = "";
 					
 					foreach (Word w in WordListStorage)
 					{
@@ -3461,26 +3461,26 @@ namespace SpeechToolV4
 						// are placeholders.
 						if (w.AUDIOFILENAME.Length > 6)
 						{
-							temp2 = tempUserProjectFolder + "\\" + AudioFileType + "\\" + w.AUDIOFILENAME + "." + AudioFileType;
-							if (File.Exists(temp2))
+							audioFilePath = tempUserProjectFolder + "\\" + AudioFileType + "\\" + w.AUDIOFILENAME + "." + AudioFileType;
+							if (File.Exists(audioFilePath))
 							{
-								temp1.Add(temp2);
+								audioFiles.Add(audioFilePath);
 							}
 						}
 					}
 					//Now copy and replace those files
 					try
 					{
-						foreach (string s in temp1)
+						foreach (string s in audioFiles)
 						{
 							if (s.Length > 0)
 							{
-								temp2 = UserProjectFolder + "\\" + AudioFileType + "\\" + Path.GetFileName(s);
-								if (File.Exists(temp2))
+								audioFilePath = UserProjectFolder + "\\" + AudioFileType + "\\" + Path.GetFileName(s);
+								if (File.Exists(audioFilePath))
 								{
-									File.Delete(temp2);
+									File.Delete(audioFilePath);
 								}
-								File.Copy(s, temp2);
+								File.Copy(s, audioFilePath);
 							}
 						}
 					}
